@@ -35,15 +35,41 @@ namespace UnityEngine
         public Vector2 GetTextureScale(string propertyName) { return scales.GetValueOrDefault(propertyName, new Vector2(1, 1)); }
     }
 
+    // A box of the given size around its object's position.
+    public class Collider : Component
+    {
+        public bool isTrigger;
+        public Vector3 size;
+
+        public bool Contains(Vector3 point)
+        {
+            var center = transform.position;
+            return Math.Abs(point.x - center.x) <= size.x / 2 && Math.Abs(point.y - center.y) <= size.y / 2 && Math.Abs(point.z - center.z) <= size.z / 2;
+        }
+    }
+
     public class CharacterController : Component
     {
         public Vector3 velocity;
 
-        // Moves the object by the motion; the velocity is that motion per second.
+        // Moves the object by the motion, resting on top of any solid box it would sink into, and
+        // sends OnTriggerEnter to its scripts for each trigger box it comes into.
         public void Move(Vector3 motion)
         {
-            transform.position += motion;
+            var from = transform.position;
+            var to = from + motion;
+            var others = new List<Collider>();
+            foreach (var go in Engine.scene)
+                if (go.active && go != gameObject && go.GetComponent(typeof(Collider)) != null)
+                    others.Add((Collider)go.GetComponent(typeof(Collider)));
+            foreach (var other in others)
+                if (!other.isTrigger && other.Contains(to))
+                    to.y = other.transform.position.y + other.size.y / 2;
+            transform.position = to;
             velocity = motion * (1 / Time.deltaTime);
+            foreach (var other in others)
+                if (other.isTrigger && other.Contains(to) && !other.Contains(from))
+                    gameObject.SendMessage("OnTriggerEnter", other);
         }
     }
 }
