@@ -12,6 +12,7 @@ public class GUI_HighScores : MonoBehaviour
 	{
   		// Needs a GUIText on the same object; OnGUI reads its text.
   		scores = (GUIText) GetComponent(typeof(GUIText));
+  		scores.text = PlayerPrefs.GetString("HighScores");
 	}
 	
     public GUISkin customSkin;

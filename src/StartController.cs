@@ -1,9 +1,10 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Runs a river from the boat: counts whole seconds of play and balloons, and puts the level back
-/// for a retry.
+/// Runs a river from the boat: counts whole seconds of play and balloons, stops play at an
+/// obstacle or the finish, saves progress at the finish, and puts the level back for a retry.
 /// </summary>
 [Serializable]
 public class StartController : MonoBehaviour
@@ -17,6 +18,8 @@ public class StartController : MonoBehaviour
     public int pointCount;
     private float playTime;
     private AccelerometerMover mover;
+    private GUI_HUD hud;
+    private List<GameObject> collectedBalloons = new List<GameObject>();
 
     public virtual void Update()
     {
@@ -38,10 +41,50 @@ public class StartController : MonoBehaviour
         showTime = 0;
         pointCount = 0;
         mover.ResetCharacter();
+        foreach (var balloon in collectedBalloons)
+            balloon.active = true;
+        collectedBalloons.Clear();
+    }
+
+    public virtual void OnTriggerEnter(Collider other)
+    {
+        if (!gameStarted || endLevel || hitObstacle)
+            return;
+        if (other.gameObject.tag == "Balloon")
+        {
+            pointCount++;
+            other.gameObject.active = false;
+            collectedBalloons.Add(other.gameObject);
+        }
+        else if (other.gameObject.tag == "Obstacle")
+        {
+            hitObstacle = true;
+            gameStarted = false;
+            hud.retryGame = true;
+        }
+        else if (other.gameObject.tag == "Finish")
+        {
+            endLevel = true;
+            hud.retryContinue = true;
+            // Saved for the loader: the next river opens, the best of the HUD's ratings picks the
+            // river's style (0 means none saved), and the HUD's score joins the high scores.
+            int river = nextSceneToLoad - 1;
+            if (river > PlayerPrefs.GetInt("Level"))
+                PlayerPrefs.SetInt("Level", river);
+            int rating = 110 - showTime + pointCount - river;
+            int saved = PlayerPrefs.GetInt("showTime" + river);
+            if (saved == 0 || rating > saved)
+                PlayerPrefs.SetInt("showTime" + river, rating);
+            int score = (110 - showTime) * 10 + pointCount * 20 - river;
+            string scores = PlayerPrefs.GetString("HighScores");
+            PlayerPrefs.SetString("HighScores", (scores.Length > 0 ? scores + "\n" : String.Empty) + PlayerPrefs.GetString("playerName") + ": " + score + " (River " + river + ")");
+            PlayerPrefs.Save();
+        }
     }
 
     public virtual void Main()
     {
         mover = (AccelerometerMover)GetComponent(typeof(AccelerometerMover));
+        hud = (GUI_HUD)FindObjectOfType(typeof(GUI_HUD));
     }
 }

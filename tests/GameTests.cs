@@ -222,4 +222,91 @@ public class GameTests
         Assert.Equal(0, start.pointCount);
         Assert.True(start.gameStarted);
     }
+
+    [Fact]
+    public void BalloonCountsOnceAndIsBackAfterReset()
+    {
+        var start = River(1, true);
+        var balloon = Named("Balloon 1");
+        Input.acceleration = new Vector3(0.5f, -0.01f, 0);
+        Frames(12);
+        Input.acceleration = new Vector3(-0.5f, -0.01f, 0);
+        Frames(12);
+        Assert.Equal(1, start.pointCount);
+        Assert.Equal("20", NumberBeside("Points: "));
+        Assert.Equal(resetPos.y, Named("Boat").transform.position.y, 3);
+
+        start.ResetLevel();
+        Assert.True(balloon.active);
+    }
+
+    [Fact]
+    public void ObstacleStopsPlayAndRetryGivesTheStartPanelWithTheBoatBack()
+    {
+        var start = River(1, true);
+        Input.acceleration = new Vector3(0, 0.5f, 0);
+        Frames(15);
+        Assert.True(start.hitObstacle);
+        Assert.False(start.gameStarted);
+        // The hit row, 3, is the sheet's lowest.
+        Assert.Equal(0, Named("Boat").transform.renderer.material.mainTextureOffset.y, 3);
+
+        Click("retryImage");
+        Engine.Frame();
+        Assert.Equal(resetPos, Named("Boat").transform.position);
+        Assert.False(start.hitObstacle);
+        Assert.NotNull(Drawn("Hi, Ann"));
+        Assert.Null(Drawn("retryImage"));
+    }
+
+    [Fact]
+    public void FinishShowsTheScoreAndKeepsTheBestRating()
+    {
+        var start = River(1, true);
+        Input.acceleration = new Vector3(0.5f, -0.01f, 0);
+        Frames(60);
+        // One balloon in one second on river 1: score 1090 + 20 - 1, rating 109, two stars.
+        Assert.True(start.endLevel);
+        Assert.Equal("scoreImage2", Drawn("Score: 1109").image);
+        Assert.Equal(1, PlayerPrefs.GetInt("Level"));
+        Assert.Equal(109, PlayerPrefs.GetInt("showTime1"));
+
+        // Retry plays again at once; a slower run saves its score but not its rating.
+        Click("retryImage");
+        Assert.True(start.gameStarted);
+        Assert.Equal(resetPos, Named("Boat").transform.position);
+        Input.acceleration = Vector3.zero;
+        Frames(600);
+        Input.acceleration = new Vector3(0.5f, -0.01f, 0);
+        Frames(60);
+        Assert.Equal("scoreImage1", Drawn("Score: 909").image);
+        Assert.Equal(109, PlayerPrefs.GetInt("showTime1"));
+        Assert.Equal("Ann: 1109 (River 1)\nAnn: 909 (River 1)", PlayerPrefs.GetString("HighScores"));
+    }
+
+    [Theory]
+    [InlineData(1, "Scene02")]
+    [InlineData(9, "Scene10")]
+    [InlineData(12, "SceneLoader")]
+    public void ContinueAfterTheFinishLoadsTheNextRiver(int river, string scene)
+    {
+        PlayerPrefs.SetInt("Level", 5);
+        River(river, true);
+        Input.acceleration = new Vector3(0.5f, -0.01f, 0);
+        Frames(60);
+        Assert.Equal(System.Math.Max(5, river), PlayerPrefs.GetInt("Level"));
+        Click("startImage");
+        Assert.Equal(scene, Application.levelToLoad);
+    }
+
+    [Fact]
+    public void HighScoresShowsTheSavedScoresAndBackLeaves()
+    {
+        PlayerPrefs.SetString("HighScores", "Ann: 1109 (River 1)");
+        Scenes.Open("HighScores");
+        Engine.Frame();
+        Assert.Equal("TextArea", Drawn("Ann: 1109 (River 1)").kind);
+        Click("Back");
+        Assert.Equal("SceneLoader", Application.levelToLoad);
+    }
 }

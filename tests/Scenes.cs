@@ -10,6 +10,12 @@ public static class Scenes
         int river;
         if (name == "SceneLoader")
             Script<GUI_Loader>(new GameObject("Loader"));
+        else if (name == "HighScores")
+        {
+            var scores = new GameObject("HighScores");
+            scores.AddComponent<GUIText>();
+            Script<GUI_HighScores>(scores);
+        }
         else if (name.StartsWith("Scene") && int.TryParse(name.Substring(5), out river) && river >= 1 && river <= 12)
             River(river);
         else
@@ -32,6 +38,21 @@ public static class Scenes
         var water = new GameObject("Water");
         water.AddComponent<Renderer>();
         water.AddComponent<AnimatedTextureUV>();
+        Box(water, "Untagged", false, new Vector3(0, 28.8f, -900), new Vector3(1000, 20, 1000));
+        // Ahead and to each side of the boat, within a few seconds of tilting.
+        Box(new GameObject("Balloon 1"), "Balloon", true, new Vector3(0, 38.8f, -950), new Vector3(10, 20, 10));
+        Box(new GameObject("Balloon 2"), "Balloon", true, new Vector3(40, 38.8f, -989.5f), new Vector3(10, 20, 10));
+        Box(new GameObject("Obstacle"), "Obstacle", true, new Vector3(-40, 38.8f, -989.5f), new Vector3(10, 20, 10));
+        Box(new GameObject("Finish"), "Finish", true, new Vector3(0, 38.8f, -840), new Vector3(400, 20, 10));
+    }
+
+    private static void Box(GameObject go, string tag, bool isTrigger, Vector3 position, Vector3 size)
+    {
+        go.tag = tag;
+        go.transform.position = position;
+        var box = go.AddComponent<Collider>();
+        box.isTrigger = isTrigger;
+        box.size = size;
     }
 
     // Adds the script with each texture it names filled by a placeholder of that name, and a skin.
