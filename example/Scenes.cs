@@ -16,7 +16,7 @@ public static class Scenes
             scores.AddComponent<GUIText>();
             Script<GUI_HighScores>(scores);
         }
-        else if (name.StartsWith("Scene") && int.TryParse(name.Substring(5), out river) && river >= 1 && river <= 12)
+        else if (name.Length == 7 && name.StartsWith("Scene") && int.TryParse(name.Substring(5), out river) && river >= 1 && river <= 12)
             River(river);
         else
             Console.WriteLine(name + " has no script in this project: nothing to show.");
@@ -49,6 +49,7 @@ public static class Scenes
     private static void Box(GameObject go, string tag, bool isTrigger, Vector3 position, Vector3 size)
     {
         go.tag = tag;
+        Console.WriteLine(go.name + " at " + position);
         go.transform.position = position;
         var box = go.AddComponent<Collider>();
         box.isTrigger = isTrigger;
