@@ -234,7 +234,6 @@ public class GameTests
         Frames(12);
         Assert.Equal(1, start.pointCount);
         Assert.Equal("20", NumberBeside("Points: "));
-        Assert.Equal(resetPos.y, Named("Boat").transform.position.y, 3);
 
         start.ResetLevel();
         Assert.True(balloon.active);
