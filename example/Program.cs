@@ -15,7 +15,8 @@ public static class Program
         string line;
         while ((line = Console.ReadLine()) != null)
         {
-            var words = line.Trim().Split(' ');
+            line = line.Trim();
+            var words = line.Split(' ');
             float x = 0, y = 0;
             int frames;
             bool point = words.Length == 3 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
@@ -25,7 +26,7 @@ public static class Program
             else if (words[0] == "click" && point)
                 Frame(new Vector2(x, y), null);
             else if (words[0] == "type")
-                Frame(null, line.Trim().Length > 5 ? line.Trim().Substring(5) : String.Empty);
+                Frame(null, line.Length > 5 ? line.Substring(5) : String.Empty);
             else if (words[0] == "wait" && words.Length == 2 && int.TryParse(words[1], out frames))
                 for (int i = 0; i < frames; i++)
                     Frame(null, null);

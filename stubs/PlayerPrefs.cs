@@ -15,7 +15,6 @@ namespace UnityEngine
         // The host may keep them elsewhere; tests use their own file.
         public static string path
         {
-            get { return file; }
             set { file = value; values = null; }
         }
 
