@@ -26,7 +26,13 @@ public static class Program
             else if (words[0] == "click" && point)
                 Frame(new Vector2(x, y), null);
             else if (words[0] == "type")
-                Frame(null, line.Length > 5 ? line.Substring(5) : String.Empty);
+            {
+                // One key a frame, as a person types, then Return.
+                string text = line.Length > 5 ? line.Substring(5) : String.Empty;
+                for (int i = 1; i <= text.Length; i++)
+                    Frame(null, text.Substring(0, i));
+                Frame(null, text, KeyCode.Return);
+            }
             else if (words[0] == "wait" && words.Length == 2 && int.TryParse(words[1], out frames))
                 for (int i = 0; i < frames; i++)
                     Frame(null, null);
@@ -48,9 +54,9 @@ public static class Program
     }
 
     // One frame; a scene asked for during it opens after it, as in the engine.
-    private static void Frame(Vector2? touch, string typed)
+    private static void Frame(Vector2? touch, string typed, KeyCode key = KeyCode.None)
     {
-        Engine.Frame(touch, typed);
+        Engine.Frame(touch, typed, key);
         if (Application.levelToLoad != null)
             Open(Application.levelToLoad);
     }

@@ -145,8 +145,8 @@ public class GUI_HUD : MonoBehaviour
 	    {
 	    	GUI.Label(new Rect(Screen.width / 2 - Screen.width / 10 * 4, Screen.height / 2 - Screen.height / 10 * 2, Screen.width / 10 * 8, Screen.height / 10 * 0.55f), "Input name below", "Menu Button");
 	    	playerName = GUI.TextField(new Rect(Screen.width / 2 - Screen.width / 10 * 4, Screen.height / 2 - Screen.height / 10 * 1.25f, Screen.width / 10 * 8, Screen.height / 10 * 0.55f), playerName, "Menu Button Small");
-	    	// The typed name is saved every frame while no on-screen keyboard shows, so partial
-	    	// edits are written to preferences too.
+	    	// While no on-screen keyboard shows, the typed name is saved when Return is pressed, as
+	    	// saving a partial edit would hide the field after its first character.
 	    	if(iPhoneKeyboard.visible)
         {
             if (keyboard != null && keyboard.done)
@@ -154,7 +154,7 @@ public class GUI_HUD : MonoBehaviour
                 playerName = keyboard.text;
             }
         }
-        else
+        else if (Event.current.keyCode == KeyCode.Return)
         {
            //Save text to PlayerPrefs
            PlayerPrefs.SetString("playerName", playerName);

@@ -25,13 +25,14 @@ namespace UnityEngine
         }
 
         // One frame of 1/30 s: Update on every script, then one GUI pass with the frame's touch
-        // point and typed text, if any.
-        public static void Frame(Vector2? touch = null, string typed = null)
+        // point, typed text and key, if any.
+        public static void Frame(Vector2? touch = null, string typed = null, KeyCode key = KeyCode.None)
         {
             Time.time += Time.deltaTime;
             Send("Update");
             GUI.touch = touch;
             GUI.typed = typed;
+            Event.current.keyCode = key;
             GUI.drawn.Clear();
             Send("OnGUI");
         }

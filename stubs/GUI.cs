@@ -91,6 +91,15 @@ namespace UnityEngine
         public string text = String.Empty;
     }
 
+    // The key pressed in the frame's GUI pass, if any.
+    public class Event
+    {
+        public static Event current = new Event();
+        public KeyCode keyCode;
+    }
+
+    public enum KeyCode { None, Return }
+
     // No on-screen keyboard here: typed text reaches GUI.TextField instead.
     public class iPhoneKeyboard
     {

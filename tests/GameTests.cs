@@ -100,13 +100,18 @@ public class GameTests
     public void NameEntryKeepsAskingUntilANameIsTyped()
     {
         Scenes.Open("Scene01");
-        Engine.Frame(typed: "");
+        Engine.Frame(typed: "", key: KeyCode.Return);
         Engine.Frame();
         Assert.NotNull(Drawn("Input name below"));
         Assert.Contains(GUI.drawn, c => c.kind == "TextField");
         Assert.Null(Drawn("startImage"));
 
-        Engine.Frame(typed: "Ann");
+        // A key a frame: the field stays, and nothing is saved until Return.
+        Engine.Frame(typed: "A");
+        Engine.Frame(typed: "An");
+        Assert.NotNull(Drawn("Input name below"));
+        Assert.Equal("", PlayerPrefs.GetString("playerName"));
+        Engine.Frame(typed: "Ann", key: KeyCode.Return);
         Assert.Equal("Ann", PlayerPrefs.GetString("playerName"));
         Engine.Frame();
         Assert.NotNull(Drawn("Hi, Ann"));
