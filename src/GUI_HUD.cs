@@ -57,7 +57,7 @@ public class GUI_HUD : MonoBehaviour
        		askForName = false;
           	playerName = PlayerPrefs.GetString("playerName");
         }
-	    if (customControls.exitButton((String.Empty as string), exitImage))
+	    if (customControls.exitButton(String.Empty, exitImage))
 	    {
 	    	startScript.pointCount = 0;
 	    	Application.LoadLevel("SceneLoader");
@@ -68,7 +68,7 @@ public class GUI_HUD : MonoBehaviour
 	        customControls.hints("Collect: ", balloonImage);
 	    	customControls.level(nextSceneToLoad - 1, "River: ");
 	    	GUI.Label(new Rect(Screen.width / 2 - Screen.width / 10 * 4, Screen.height / 2 - Screen.height / 10 * 2.25f, Screen.width / 10 * 8, Screen.height / 10 * 0.55f), "Hi, " + PlayerPrefs.GetString("playerName"), "Menu Button");
-	        if (customControls.selectionButton((String.Empty as string), startImage))
+	        if (customControls.selectionButton(String.Empty, startImage))
 	        {
 	            startScript.gameStarted = true;
 	            this.startGame = false;
@@ -77,7 +77,7 @@ public class GUI_HUD : MonoBehaviour
 	    }
 	    // The retry button shares its rect with the start button, so both states should not be on
 	    // at once.
-	    if ((this.retryGame && customControls.selectionButton((String.Empty as string), retryImage)))
+	    if ((this.retryGame && customControls.selectionButton(String.Empty, retryImage)))
 	    {
 	    	startScript.ResetLevel();
 	        this.startGame = true;
@@ -85,7 +85,7 @@ public class GUI_HUD : MonoBehaviour
 	    }
 	    if (this.retryContinue)
 	    {
-	        if ((this.customControls.selectionLeftButton((String.Empty as string), this.retryImage)))
+	        if ((this.customControls.selectionLeftButton(String.Empty, this.retryImage)))
 	        {
 	            this.retryGame = false;
 	            this.startGame = true;
@@ -99,7 +99,7 @@ public class GUI_HUD : MonoBehaviour
 	        // Scene 13 is the last; continuing from it goes back to the loader.
 	        if (nextSceneToLoad != 13)
 	        {
-	        	if (customControls.selectionRightButton((String.Empty as string), startImage))
+	        	if (customControls.selectionRightButton(String.Empty, startImage))
 	        	{
 	        		// Scene names use two digits, so 9 loads "Scene09" and 10 loads "Scene10".
 	        		if (nextSceneToLoad < 10) {
@@ -117,7 +117,7 @@ public class GUI_HUD : MonoBehaviour
 	        }
 	        else
 	        {
-	        	if (customControls.selectionRightButton((String.Empty as string), startImage))
+	        	if (customControls.selectionRightButton(String.Empty, startImage))
 	        	{
 		        	Application.LoadLevel("SceneLoader");
 		        	this.retryContinue = false;
