@@ -44,7 +44,7 @@ public class GUICustomControls : MonoBehaviour
     public virtual bool exitButton(string text, Texture2D image)
     {
         // Returns true only on the frame the button is released.
-        return (!GUI.Button(new Rect(Screen.width / 10 * 0.5f, Screen.height / 10 * 0.25f, Screen.width / 10 * 2, Screen.height / 10 * 1), new GUIContent(text, image), "InterfaceButton") ? 0 : 1) != 0;
+        return GUI.Button(new Rect(Screen.width / 10 * 0.5f, Screen.height / 10 * 0.25f, Screen.width / 10 * 2, Screen.height / 10 * 1), new GUIContent(text, image), "InterfaceButton");
     }
 
     public virtual bool selectionButton(string text, Texture2D image)
