@@ -28,9 +28,6 @@ public class AccelerometerMover : MonoBehaviour
        //Boat Movement Code
 	     moveHorz = maneuverSpeed * (-1 * (Input.acceleration.y));
 	     moveVert = maneuverSpeed * (Input.acceleration.x);
-	     var moveDirection = controller.velocity;
-	     var xMove = moveDirection;
-	     xMove.y = 0;
 	     var movement = new Vector3(moveHorz, 0, moveVert);
 	     movement.y = 0;
 	     // Normalizing keeps only the direction; the magnitude is applied below, so with no
@@ -74,10 +71,9 @@ public class AccelerometerMover : MonoBehaviour
 			            // capped near 0.25 in each direction.
 			            if ((transform.localRotation.y <= 0.25f))
 					  {
-					       var tempY1 = transform.localRotation.y + 0.02f;
-					       var tempQuat = transform.localRotation;
-					       tempQuat.y = tempY1;
-					       transform.localRotation = tempQuat;
+					       var rotation = transform.localRotation;
+					       rotation.y += 0.02f;
+					       transform.localRotation = rotation;
 					       
 					  }
 			       }
@@ -85,10 +81,9 @@ public class AccelerometerMover : MonoBehaviour
 			       {
 					  if ((transform.localRotation.y >= -0.25f))
 					  {
-					       var tempY2 = transform.localRotation.y - 0.02f;
-					       var tempQuat2 = transform.localRotation;
-					       tempQuat2.y = tempY2;
-					       transform.localRotation = tempQuat2;
+					       var rotation = transform.localRotation;
+					       rotation.y -= 0.02f;
+					       transform.localRotation = rotation;
 					  }
 			       }
 			  }
@@ -98,17 +93,15 @@ public class AccelerometerMover : MonoBehaviour
 			       // so the lean never flips sign.
 			       if ((transform.localRotation.y >= 0.01f))
 			       {
-			            var tempY = transform.localRotation.y - 0.01f;
-			            var tempQuat3 = transform.localRotation;
-			            tempQuat3.y = tempY;
-			            transform.localRotation = tempQuat3;
+			            var rotation = transform.localRotation;
+			            rotation.y -= 0.01f;
+			            transform.localRotation = rotation;
 			       }
 			       else if ((transform.localRotation.y <= -0.01f))
 			       {
-			            var tempY3 = transform.localRotation.y + 0.01f;
-			            var tempQuat4 = transform.localRotation;
-			            tempQuat4.y = tempY3;
-			            transform.localRotation = tempQuat4;
+			            var rotation = transform.localRotation;
+			            rotation.y += 0.01f;
+			            transform.localRotation = rotation;
 			       }
 			  }
 			  

@@ -50,8 +50,6 @@ namespace UnityEngine
 
     public class CharacterController : Component
     {
-        public Vector3 velocity;
-
         // Moves the object by the motion, resting on top of any solid box it would sink into, and
         // sends OnTriggerEnter to its scripts for each trigger box it comes into.
         public void Move(Vector3 motion)
@@ -66,7 +64,6 @@ namespace UnityEngine
                 if (!other.isTrigger && other.Contains(to))
                     to.y = other.transform.position.y + other.size.y / 2;
             transform.position = to;
-            velocity = motion * (1 / Time.deltaTime);
             foreach (var other in others)
                 if (other.isTrigger && other.Contains(to) && !other.Contains(from))
                     gameObject.SendMessage("OnTriggerEnter", other);
