@@ -26,9 +26,6 @@ public class GUI_HighScores : MonoBehaviour
 
     public virtual void OnGUI()
     {
-    	// Built and never used here.
-    	string nextScene = "Scene" + PlayerPrefs.GetInt("Level");
-	       
 	    // The background and title are drawn only when a skin is set.
 	    if (customSkin) {
 	    	GUI.skin = customSkin;

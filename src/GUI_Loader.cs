@@ -27,9 +27,6 @@ public class GUI_Loader : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		// Built on every pass from the saved Level value.
-		String title= "Scene" + PlayerPrefs.GetInt("Level");
-		
 		// The background and title are drawn only when a skin is assigned. Without one, the
 		// buttons below fall back to the default skin, which may not hold the named styles.
 		if(customSkin)
