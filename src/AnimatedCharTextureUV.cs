@@ -20,13 +20,13 @@ public class AnimatedCharTextureUV : MonoBehaviour
         var size = new Vector2(1.0f / columnSize, 1.0f / rowSize);
 
           // column and row indices
-        var rowIndex = index % columnSize;
+        var colIndex = index % columnSize;
         // Always zero, so the vertical position comes from rowFrameStart alone.
-        var colIndex = (0 / columnSize);
+        var rowIndex = (0 / columnSize);
 
         // Build offset
           // v coordinate is the bottom of the image in opengl so we need to invert.
-        var offset = new Vector2((rowIndex + colFrameStart) * size.x, (1.0f - size.y) - ((colIndex + rowFrameStart) * size.y));
+        var offset = new Vector2((colIndex + colFrameStart) * size.x, (1.0f - size.y) - ((rowIndex + rowFrameStart) * size.y));
 
         renderer.material.mainTextureOffset = offset;
         renderer.material.mainTextureScale = size;
