@@ -21,24 +21,24 @@ public class GUICustomControls : MonoBehaviour
         GUI.Label(new Rect(Screen.width / 2 - Screen.width / 10 * 7.5f, Screen.height / 2 - Screen.height / 10 * 1.8f, Screen.width / 10 * 14, Screen.height / 10 * 2), text, "hints");
     }
     
-    public virtual void level(int countdown, string text)
+    public virtual void level(int river, string text)
     {
         GUI.Label(new Rect(Screen.width / 2 - Screen.width / 10 * 2, Screen.height / 10 * 5, Screen.width / 10 * 4, Screen.height / 10 * 1), text, "countdown");
         // The label and the number share one rect; the two styles must align them so they do not
         // overlap.
-        GUI.Label(new Rect(Screen.width / 2 - Screen.width / 10 * 2, Screen.height / 10 * 5, Screen.width / 10 * 4, Screen.height / 10 * 1), countdown.ToString(), "numbers");
+        GUI.Label(new Rect(Screen.width / 2 - Screen.width / 10 * 2, Screen.height / 10 * 5, Screen.width / 10 * 4, Screen.height / 10 * 1), river.ToString(), "numbers");
     }
     
-    public virtual void timer(int countdown, string text)
+    public virtual void timer(int seconds, string text)
     {
         GUI.Label(new Rect(Screen.width - Screen.width / 10 * 4, Screen.height / 10 * 0.25f, Screen.width / 10 * 4, Screen.height / 10 * 1), text, "countdown");
-        GUI.Label(new Rect(Screen.width - Screen.width / 10 * 4, Screen.height / 10 * 0.25f, Screen.width / 10 * 4, Screen.height / 10 * 1), countdown.ToString(), "numbers");
+        GUI.Label(new Rect(Screen.width - Screen.width / 10 * 4, Screen.height / 10 * 0.25f, Screen.width / 10 * 4, Screen.height / 10 * 1), seconds.ToString(), "numbers");
     }
 
-    public virtual void scoreKeeper(int countdown, string text)
+    public virtual void scoreKeeper(int points, string text)
     {
         GUI.Label(new Rect(Screen.width - Screen.width / 10 * 4, Screen.height / 10 * 1.25f, Screen.width / 10 * 4, Screen.height / 10 * 1), text, "countdown");
-        GUI.Label(new Rect(Screen.width - Screen.width / 10 * 4, Screen.height / 10 * 1.25f, Screen.width / 10 * 4, Screen.height / 10 * 1), countdown.ToString(), "numbers");
+        GUI.Label(new Rect(Screen.width - Screen.width / 10 * 4, Screen.height / 10 * 1.25f, Screen.width / 10 * 4, Screen.height / 10 * 1), points.ToString(), "numbers");
     }
 
     public virtual bool exitButton(string text, Texture2D image)

@@ -46,8 +46,8 @@ public class GUI_HUD : MonoBehaviour
 	    }
 	    customControls.timer(startScript.showTime, "Time: ");
 	    // Each point counts 20 on screen, matching the score formula below.
-	    int current = startScript.pointCount * 20;
-	    customControls.scoreKeeper(current, "Points: ");
+	    int points = startScript.pointCount * 20;
+	    customControls.scoreKeeper(points, "Points: ");
 	    // Name entry is asked for until a non-empty name is stored in preferences.
 	    if (((PlayerPrefs.GetString("playerName")).Length < 1)) {
         	askForName = true;
